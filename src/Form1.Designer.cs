@@ -603,6 +603,7 @@ namespace SystemC
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "SystemC-on-a-Chip";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
             this.Load += new System.EventHandler(this.Form1_Load);
             this.applicationTabs.ResumeLayout(false);
             this.compileTabPage.ResumeLayout(false);

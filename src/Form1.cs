@@ -140,7 +140,6 @@ namespace SystemC
             programState = state;
 
             // States are 0 no text, 1 text entered, 2 compiled, 3 compile failed, 4 downloaded.
-            // Any other value matches no case and only updates programState.
             switch (state)
             {
                 // state 0 is starting state
@@ -486,7 +485,7 @@ namespace SystemC
                 compileClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                 // create endpoint
-                string address = "203.0.113.10";
+                string address = Environment.GetEnvironmentVariable("COMPILE_SERVER") ?? "203.0.113.10";
                 int port = 10000;
                 IPAddress ipAddress = System.Net.IPAddress.Parse(address);
                 IPEndPoint remoteEP = new IPEndPoint(ipAddress, port);
@@ -1286,7 +1285,7 @@ namespace SystemC
         {
             if (serialPort1.IsOpen)
                 serialPort1.Close();
-            if (compileClient.Connected)
+            if (compileClient?.Connected == true)
                 compileClient.Close();
 
             // check for saving file
@@ -1394,7 +1393,7 @@ namespace SystemC
                 }
                 else
                 {
-                    drawControls(5);
+                    drawControls(2);
                 }
             }
 
