@@ -38,10 +38,12 @@ namespace ScintillaNet
             TextChanged?.Invoke(this, e);
         }
 
+        /* nothing to hold back while the designer sets the editor up */
         public void BeginInit()
         {
         }
 
+        /* nothing to apply once the designer is done */
         public void EndInit()
         {
         }

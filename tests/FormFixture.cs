@@ -37,26 +37,31 @@ namespace SystemC.Tests
             IntPtr handle = form.Handle;
         }
 
+        /* disposes the form, which closes its serial port */
         public void Dispose()
         {
             form.Dispose();
         }
 
+        /* reads a private field of the form */
         protected object get(string name)
         {
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /* writes a private field of the form */
         protected void set(string name, object value)
         {
             typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
+        /* calls a private method of the form */
         protected object call(string name, params object[] arguments)
         {
             return typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
         }
 
+        /* one of the form's controls */
         protected Control control(string name)
         {
             return (Control)get(name);
