@@ -23,10 +23,12 @@ namespace SystemC.Tests
         /* starts the compile server stand-in once for every test */
         static FormFixture()
         {
+            // A loopback address of its own, as another server may hold port 10000 on 127.0.0.1.
+            Random random = new Random();
+            Environment.SetEnvironmentVariable("COMPILE_SERVER", "127.0." + random.Next(1, 255) + "." + random.Next(1, 255));
             Thread server = new Thread(CompileServer.CompileServer.Main);
             server.IsBackground = true;
             server.Start();
-            Environment.SetEnvironmentVariable("COMPILE_SERVER", "127.0.0.1");
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         }
 

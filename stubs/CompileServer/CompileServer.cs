@@ -1,5 +1,6 @@
 // Stand-in for the SystemC compile server: it checks the source and makes the board's program image
-// from the source itself, zero-padded to 1500 bytes. It listens on 127.0.0.1, port 10000.
+// from the source itself, zero-padded to 1500 bytes. It listens on port 10000 of the address in
+// COMPILE_SERVER, which the program reads too, or else of 127.0.0.1.
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -12,7 +13,7 @@ namespace CompileServer
         /* serves each connection in turn */
         public static void Main()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 10000);
+            TcpListener listener = new TcpListener(IPAddress.Parse(Environment.GetEnvironmentVariable("COMPILE_SERVER") ?? "127.0.0.1"), 10000);
             listener.Start();
             while (true)
             {
