@@ -52,6 +52,8 @@ namespace SystemC.Tests
             call("compileAndDownloadToBoardToolStripMenuItem_Click", null, EventArgs.Empty);
             waitFor(() => (int)get("programState") == 4);
 
+            // A compile still waiting to be drawn would put the window back in the compiled state.
+            Assert.False((bool)get("compilerDone"));
             Assert.Equal((byte[])get("systemBinaryToSend"), boardProgram());
         }
     }
