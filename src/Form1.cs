@@ -22,9 +22,9 @@ namespace SystemC
         private string RxString;
         private char ack;
         /// <summary>
-        /// Holds the four period characters read after a 'P' echo, most significant first.
+        /// Holds the four period bytes read after a 'P' echo, most significant first.
         /// </summary>
-        private char[] intBuff;
+        private byte[] intBuff;
 
         // client and server object
         private Socket compileClient;
@@ -89,7 +89,7 @@ namespace SystemC
             stepFlag = false;
             readFlag = false;
 
-            intBuff = new char[4];
+            intBuff = new byte[4];
 
             xilinxDirDialog = new impactXMDDialog();
 
@@ -519,6 +519,7 @@ namespace SystemC
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+                compileClient.Close();
                 compilerRunning = false;
                 compilerDone = true;
                 return;
@@ -536,6 +537,7 @@ namespace SystemC
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+                compileClient.Close();
                 compilerRunning = false;
                 compilerDone = true;
                 return;
@@ -555,6 +557,7 @@ namespace SystemC
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+                compileClient.Close();
                 compilerRunning = false;
                 compilerDone = true;
                 return;
@@ -565,9 +568,15 @@ namespace SystemC
 
                 // receive the ack msg
                 byte[] buff = new byte[10000];
-                // The reply is whatever a single Receive returns, at most 10000 bytes. It holds a
-                // four-byte preamble, then the binary on success or UTF-8 error text on failure.
-                int bytesRec = compileClient.Receive(buff);
+                // The reply is read until the server closes the connection, at most 10000 bytes,
+                // as it may arrive in several parts. It holds a four-byte preamble, then the binary
+                // on success or UTF-8 error text on failure.
+                int bytesRec = 0;
+                int received;
+                while ((received = compileClient.Receive(buff, bytesRec, buff.Length - bytesRec, SocketFlags.None)) > 0)
+                {
+                    bytesRec += received;
+                }
 
                 // read the received bytes
                 char[] chars = new char[bytesRec];
@@ -584,7 +593,13 @@ namespace SystemC
                     {
                         systemBinaryToSend[i] = buff[i + 4];
                     }
-                    validSystemBinary = true;
+                    // The board takes exactly 1500 bytes, so a binary of another size cannot be
+                    // downloaded.
+                    validSystemBinary = systemBinarySize == 1500;
+                    if (validSystemBinary == false)
+                    {
+                        handleCompileOutputText("The binary is " + systemBinarySize + " bytes, but the board takes 1500" + "\r\n");
+                    }
                 }
                 // unsuccessful compile
                 else
@@ -594,7 +609,7 @@ namespace SystemC
                     // chars has bytesRec slots, which is enough because UTF-8 never decodes to
                     // more chars than it has bytes.
                     int charLen = decoder.GetChars(buff, 4, bytesRec - 4, chars, 0);
-                    String receivedCharMsg = new string(chars);
+                    String receivedCharMsg = new string(chars, 0, charLen);
 
                     // dump out the char msg
                     handleCompileOutputText(receivedCharMsg);
@@ -603,6 +618,7 @@ namespace SystemC
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+                compileClient.Close();
                 compilerRunning = false;
                 compilerDone = true;
                 return;
@@ -619,7 +635,7 @@ namespace SystemC
         /* this downlaod function uses Impact to upload the initial bitstream */
         private bool downloadImpactBitstream()
         {
-            downloadGreenCheckPictureBox.Visible = false;
+            this.Invoke(new MethodInvoker(() => downloadGreenCheckPictureBox.Visible = false));
             handleDebugOutputText("Downloading bitstream via Impact..." + "\r\n");
 
             // new process variable for impact
@@ -690,9 +706,14 @@ namespace SystemC
             // read all of the output text
             String output = process.StandardOutput.ReadLine();
             // Lines are echoed until one starts with "XMD", which is taken as xmd's prompt;
-            // commands are written only after it appears.
+            // commands are written only after it appears. If xmd ends first, the download fails.
             while (1 == 1)
             {
+                if (output == null)
+                {
+                    handleDebugOutputText("XMD Error: xmd ended before its prompt" + "\r\n");
+                    return false;
+                }
                 if (output.StartsWith("XMD"))
                 {
                     break;
@@ -800,8 +821,8 @@ namespace SystemC
                 // download the systemBinary to the board
                 if (serialPort1.IsOpen)
                 {
-                    // Exactly 1500 bytes go out, one per call. systemBinaryToSend must hold at
-                    // least 1500 bytes, or Write throws ArgumentException.
+                    // Exactly 1500 bytes go out, one per call; compile accepts only a binary of that
+                    // size.
                     for (int i = 0; i < 1500; i++)
                     {
                         serialPort1.Write(systemBinaryToSend, i, 1);
@@ -822,7 +843,7 @@ namespace SystemC
             int period = 0;
             int freq = 0;
 
-            // The four characters read after the 'P' echo form the period, most significant first;
+            // The four bytes read after the 'P' echo form the period, most significant first;
             // e.g. 0x00, 0x00, 0x03, 0xE8 give 1000.
             period = period + (intBuff[0] << 24);
             period = period + (intBuff[1] << 16);
@@ -974,9 +995,14 @@ namespace SystemC
                 if (ack == 'P')
                 {
                     profileFlag = false;
-                    // After the 'P' echo the board sends four more characters holding the period
-                    // that DisplayProfile decodes.
-                    serialPort1.Read(intBuff, 0, 4);
+                    // After the 'P' echo the board sends four more bytes holding the period that
+                    // DisplayProfile decodes. They are read as bytes, since the port's text
+                    // encoding would turn any above 127 into '?', and may arrive in several parts.
+                    int periodBytes = 0;
+                    while (periodBytes < 4)
+                    {
+                        periodBytes += serialPort1.Read(intBuff, periodBytes, 4 - periodBytes);
+                    }
                     // Invoke runs DisplayProfile on the UI thread, since it writes
                     // profileLabelInfo and reads the intBuff filled here.
                     this.Invoke(new EventHandler(DisplayProfile));
@@ -1230,10 +1256,17 @@ namespace SystemC
                 string cool = "Stepping " + System.Convert.ToString(i) + "\r\n";
                 systemCOutputTextBox.AppendText(cool);
                 serialPort1.Write(toSend, 0, 1);
-                // The 'E' echo clears stepFlag on the serial thread. This UI thread spins until
-                // then, so each step waits for its echo before the next is sent.
+                // The 'E' echo clears stepFlag on the serial thread. This UI thread waits up to a
+                // second for it, so each step waits for its echo before the next is sent, and the
+                // steps end if none comes.
                 stepFlag = true;
-                while (stepFlag == true) ; // wait until to return a cycle has completed
+                // wait until to return a cycle has completed
+                if (SpinWait.SpinUntil(() => stepFlag == false, 1000) == false)
+                {
+                    stepFlag = false;
+                    systemCOutputTextBox.AppendText("No Stepping Ack" + "\r\n");
+                    return;
+                }
                 systemCOutputTextBox.AppendText("Stepping Ack" + "\r\n");
             }
         }

@@ -97,8 +97,8 @@ namespace System.IO.Ports
             }
         }
 
-        /* waits for a byte, then takes up to count waiting bytes, one char for each */
-        public int Read(char[] buffer, int offset, int count)
+        /* waits for a byte, then takes up to count waiting bytes */
+        public int Read(byte[] buffer, int offset, int count)
         {
             lock (received)
             {
@@ -109,7 +109,7 @@ namespace System.IO.Ports
                 int read = 0;
                 while (read < count && received.Count > 0)
                 {
-                    buffer[offset + read++] = (char)received.Dequeue();
+                    buffer[offset + read++] = received.Dequeue();
                 }
                 return read;
             }

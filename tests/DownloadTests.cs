@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using Xunit;
 
@@ -30,13 +32,21 @@ namespace SystemC.Tests
         [Fact]
         public void aFailedDownloadReturnsToTheCompiledState()
         {
+            // An XMD that ends before its prompt, as it does when it cannot open the system.
+            string xmdDir = Path.Combine(Path.GetTempPath(), "xmd-" + Guid.NewGuid());
+            Directory.CreateDirectory(xmdDir);
+            File.WriteAllText(Path.Combine(xmdDir, "xmd.exe"), "#!/bin/sh\necho 'ERROR: cannot open system.xmp'\n");
+            Process.Start("chmod", "+x " + Path.Combine(xmdDir, "xmd.exe")).WaitForExit();
             compile(GoodProgram);
-            call("disableControls");
-            set("downloadDone", true);
-            set("downloadSuccess", false);
+            useToolStandIns();
+            ((impactXMDDialog)get("xilinxDirDialog")).setXmdDir(xmdDir);
 
+            call("downloadMe");
             call("downloadTimer_Tick", null, EventArgs.Empty);
+            Directory.Delete(xmdDir, true);
 
+            Assert.Contains("ERROR: cannot open system.xmp", control("systemCOutputTextBox").Text);
+            Assert.EndsWith("XMD Error: xmd ended before its prompt\r\n", control("systemCOutputTextBox").Text);
             Assert.Equal(2, get("programState"));
             Assert.True(control("downloadButton").Enabled);
             Assert.True(control("compileButton").Enabled);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -33,6 +34,13 @@ namespace SystemC.Tests
             call("stepDebugButton_Click", null, EventArgs.Empty);
 
             Assert.EndsWith("Stepping 0\r\nStepping Ack\r\nStepping 1\r\nStepping Ack\r\nStepping 2\r\nStepping Ack\r\n", control("systemCOutputTextBox").Text);
+
+            // A restarted emulator takes the step as part of a new program and sends no echo.
+            File.WriteAllText("emulator.restarted", "");
+            call("stepDebugButton_Click", null, EventArgs.Empty);
+
+            Assert.EndsWith("Stepping 0\r\nNo Stepping Ack\r\n", control("systemCOutputTextBox").Text);
+            Assert.False((bool)get("stepFlag"));
         }
 
         [Fact]
@@ -54,7 +62,8 @@ namespace SystemC.Tests
             call("profileEmulator");
             waitFor(() => control("profileLabelInfo").Text.Length > 0);
 
-            // The board stand-in takes ten clock cycles for each non-zero byte of the program, and ten more.
+            // The board stand-in takes ten clock cycles for each non-zero byte of the program, and ten
+            // more: 500 here, whose low byte is above 127.
             int period = 10 + 10 * GoodProgram.Count(c => c != 0);
             Assert.Equal(100000000 / period / 1000 + " KHz\r\n", control("profileLabelInfo").Text);
         }
@@ -83,7 +92,7 @@ namespace SystemC.Tests
         /* the profile label for a period in 100 MHz clock cycles */
         private string profile(int period)
         {
-            set("intBuff", new char[] { (char)(period >> 24), (char)((period >> 16) & 0xff), (char)((period >> 8) & 0xff), (char)(period & 0xff) });
+            set("intBuff", new byte[] { (byte)(period >> 24), (byte)(period >> 16), (byte)(period >> 8), (byte)period });
             call("DisplayProfile", null, EventArgs.Empty);
             return control("profileLabelInfo").Text;
         }
