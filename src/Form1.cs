@@ -508,11 +508,10 @@ namespace SystemC
             {
 
                 // send the size of the SystemC code
-                byte[] intBytes = null;
                 // The header is the ASCII byte count as a four-byte int in machine byte order.
                 // ASCII gives one byte per char, so it equals the length of the body sent below;
                 // e.g. a 120-character source sends 120.
-                intBytes = BitConverter.GetBytes(Encoding.ASCII.GetBytes(threadedCodeTextBox.ToString()).Length);
+                byte[] intBytes = BitConverter.GetBytes(Encoding.ASCII.GetBytes(threadedCodeTextBox).Length);
                 compileClient.Send(intBytes, intBytes.Length, SocketFlags.None);//send to server
 
             }
@@ -531,8 +530,7 @@ namespace SystemC
                 byte[] bits = new byte[1024];
                 // Blocks until the server replies to the length header, so the body is never sent
                 // before that reply.
-                int bytesRec = compileClient.Receive(bits);
-                int ack = BitConverter.ToInt32(bits, 0);
+                compileClient.Receive(bits);
             }
             catch (SocketException se)
             {
@@ -552,7 +550,7 @@ namespace SystemC
                 handleCompileOutputText("Connected!" + "\r\n" + "Sending SystemC Source..." + "\r\n");
 
                 // send the SystemC body
-                int bytesSent = compileClient.Send(Encoding.ASCII.GetBytes(threadedCodeTextBox.ToString()), Encoding.ASCII.GetBytes(threadedCodeTextBox.ToString()).Length, SocketFlags.None);
+                compileClient.Send(Encoding.ASCII.GetBytes(threadedCodeTextBox), Encoding.ASCII.GetBytes(threadedCodeTextBox).Length, SocketFlags.None);
             }
             catch (SocketException se)
             {
@@ -860,15 +858,15 @@ namespace SystemC
             // shows "1 MHz".
             if (freq < 1000)
             {
-                str = Convert.ToString((int)(freq)) + " Hz" + "\r\n";
+                str = Convert.ToString(freq) + " Hz" + "\r\n";
             }
             else if (freq < 1000000)
             {
-                str = Convert.ToString((int)(freq / 1000)) + " KHz" + "\r\n";
+                str = Convert.ToString(freq / 1000) + " KHz" + "\r\n";
             }
             else
             {
-                str = Convert.ToString((int)(freq / 1000000)) + " MHz" + "\r\n";
+                str = Convert.ToString(freq / 1000000) + " MHz" + "\r\n";
             }
 
             profileLabelInfo.Text = str;
@@ -959,8 +957,6 @@ namespace SystemC
         /* handles serial port data requests */
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            char[] intB = new char[4];
-
             // SerialPort raises this event on a worker thread. Each event serves only the first
             // pending flag, checked in this fixed order. A byte that is not the expected echo is
             // consumed and dropped, and the flag stays set. With no flag set, all buffered text
@@ -1253,8 +1249,7 @@ namespace SystemC
             // send over serial port command
             for (int i = 0; i < Convert.ToInt16(stepDebugTextBox.Text); i++)
             {
-                string cool = "Stepping " + System.Convert.ToString(i) + "\r\n";
-                systemCOutputTextBox.AppendText(cool);
+                systemCOutputTextBox.AppendText("Stepping " + System.Convert.ToString(i) + "\r\n");
                 serialPort1.Write(toSend, 0, 1);
                 // The 'E' echo clears stepFlag on the serial thread. This UI thread waits up to a
                 // second for it, so each step waits for its echo before the next is sent, and the
