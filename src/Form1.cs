@@ -393,7 +393,7 @@ namespace SystemC
             if (this.systemCOutputTextBox.InvokeRequired)
             {
                 // create the delegate
-                AddCompileOutputTextCallback d = new AddCompileOutputTextCallback(AddDebugOutputText);
+                DebugOutputTextCallback d = new DebugOutputTextCallback(AddDebugOutputText);
 
                 // invoke the delegate to call AddDebugOutputText
                 this.Invoke(d, new object[] { text });
@@ -412,7 +412,7 @@ namespace SystemC
             }
         }
 
-        private void ClearSerialOutputText(string text)
+        private void AddSerialOutputText(string text)
         {
             // prevent appending of clear text
             if (text.Length == 0)
@@ -430,9 +430,9 @@ namespace SystemC
             if (this.serialOutputTextBox.InvokeRequired)
             {
                 // create the delegate
-                SerialOutputCallback d = new SerialOutputCallback(ClearSerialOutputText);
+                SerialOutputCallback d = new SerialOutputCallback(AddSerialOutputText);
 
-                // invoke the delegate to call ClearSerialOutputText
+                // invoke the delegate to call AddSerialOutputText
                 this.Invoke(d, new object[] { text });
             }
             else
